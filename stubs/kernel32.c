@@ -1,0 +1,14 @@
+/*
+ * Stand-in for Windows' kernel32.dll, which Linux lacks: only SetProcessWorkingSetSize, the one call
+ * the program makes. It changes nothing; it reports each call on standard error and returns success.
+ * Loaded through LD_PRELOAD, since Mono maps "kernel32.dll" to its own process.
+ */
+#include <stdio.h>
+#include <stdint.h>
+
+int SetProcessWorkingSetSize(intptr_t proc, int min, int max)
+{
+    fprintf(stderr, "SetProcessWorkingSetSize(handle=0x%lx, min=%d, max=%d)\n", (long)proc, min, max);
+    fflush(stderr);
+    return 1;
+}
