@@ -1,0 +1,98 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using Jalvefen.Windows.WorkingSetProcessManager;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+    /// <summary>
+    /// Runs the program's own code in this process; the stand-ins in stubs/ are loaded by the
+    /// run settings that Tests.csproj writes, and their reports on standard error are read back.
+    /// </summary>
+    public class ProgramTests
+    {
+        [DllImport("libc")] static extern int dup(int fd);
+        [DllImport("libc")] static extern int dup2(int fd, int fd2);
+        [DllImport("libc")] static extern int close(int fd);
+
+        /// <summary>Standard error of the native stand-ins, written while the action runs.</summary>
+        internal static string NativeStderr(Action action)
+        {
+            string path = Path.GetTempFileName();
+            using (FileStream file = File.Open(path, FileMode.Create))
+            {
+                int saved = dup(2);
+                dup2((int)file.SafeFileHandle.DangerousGetHandle(), 2);
+                try { action(); }
+                finally { dup2(saved, 2); close(saved); }
+            }
+            string text = File.ReadAllText(path);
+            File.Delete(path);
+            return text;
+        }
+
+        /// <summary>Starts a copy of sleep under a name no other process has.</summary>
+        internal static Process StartNamed(string name)
+        {
+            string path = Path.Combine(Path.GetTempPath(), name);
+            File.Copy("/bin/sleep", path, true);
+            return Process.Start(path, "60");
+        }
+
+        static int Calls(string stderr)
+        {
+            return stderr.Split(new[] { "SetProcessWorkingSetSize(" }, StringSplitOptions.None).Length - 1;
+        }
+
+        static void Main(params string[] args)
+        {
+            typeof(MainForm).Assembly.EntryPoint.Invoke(null, new object[] { args });
+        }
+
+        [Fact]
+        public void Ra_TrimsEachMatchByPidAndByNameFragment()
+        {
+            using (Process byName = StartNamed("wsraname"))
+            using (Process byPid = StartNamed("wsrapid"))
+            {
+                string stderr = NativeStderr(() => Main("-ra", "RANAM||" + byPid.Id));
+                byName.Kill(); byPid.Kill();
+                Assert.Equal(2, Calls(stderr));
+                Assert.Equal(2, stderr.Split(new[] { "min=-1, max=-1" }, StringSplitOptions.None).Length - 1);
+            }
+        }
+
+        [Fact]
+        public void Ra_UnknownPidIsNotRetriedAsName_AndNoFlagDoesNothing()
+        {
+            using (Process p = StartNamed("ws999999"))
+            {
+                Assert.Equal(0, Calls(NativeStderr(() => Main("-ra", "999999"))));
+                Assert.Equal(0, Calls(NativeStderr(() => Main("ws999999"))));
+                p.Kill();
+            }
+        }
+
+        [Fact]
+        public void Arguments_ReadFlagValuesAndFlagsWithoutValue()
+        {
+            Arguments a = new Arguments(new[] { "-ra", "a|b", "-sfw" });
+            Assert.Equal("a|b", a[CommandLine.ra]);
+            Assert.True(a.HasCmd(CommandLine.sfw));
+            Assert.Equal("", a[CommandLine.sfw]);
+
+            a = new Arguments(new[] { "-ra", "-sfw" });
+            Assert.Equal("", a[CommandLine.ra]);
+            Assert.True(a.HasCmd(CommandLine.sfw));
+
+            a = new Arguments(new[] { "x", "-RA" });
+            Assert.False(a.HasCmd(CommandLine.ra));
+            Assert.Equal("", a[CommandLine.ra]);
+        }
+    }
+}
