@@ -40,7 +40,7 @@ namespace Tests
         internal static Process StartNamed(string name)
         {
             string path = Path.Combine(Path.GetTempPath(), name);
-            File.Copy("/bin/sleep", path, true);
+            if (!File.Exists(path)) File.Copy("/bin/sleep", path); // a copy still running cannot be overwritten
             return Process.Start(path, "60");
         }
 
