@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
@@ -44,6 +43,16 @@ namespace Tests
         }
 
         DataGridView Grid { get { return Field<DataGridView>("dGV_Processes"); } }
+
+        /// <summary>Runs the calls the probe queues through Invoke until done, for at most 10 s.</summary>
+        static void PumpUntil(Func<bool> done)
+        {
+            for (int i = 0; i < 200 && !done(); i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+        }
 
         /// <summary>Searches for the text and selects the rows of the given processes.</summary>
         void SearchAndSelect(string text, params Process[] selected)
@@ -104,7 +113,7 @@ namespace Tests
             Field<TextBox>("TB_MinWorkingSet").Text = "204800";
             Field<TextBox>("TB_MaxWorkingSet").Text = "1413120";
             string stderr = ProgramTests.NativeStderr(() => Call("BTN_SetWorkingSet_Click", null, EventArgs.Empty));
-            Assert.Equal(2, stderr.Split(new[] { "min=204800, max=1413120" }, StringSplitOptions.None).Length - 1);
+            Assert.Equal(2, ProgramTests.Count(stderr, "min=204800, max=1413120"));
 
             SearchAndSelect("wsform");
             stderr = ProgramTests.NativeStderr(() => Call("BTN_SetWorkingSet_Click", null, EventArgs.Empty));
@@ -129,12 +138,7 @@ namespace Tests
             Assert.NotEqual(IntPtr.Zero, form.Handle); // Invoke needs the window's handle
             Call("BTN_CheckMaxWorkingSet_Click", null, EventArgs.Empty);
             TextBox minBox = Field<TextBox>("TB_MinPossibleWorkingSet"), maxBox = Field<TextBox>("TB_ProcMaxPossibleWorkingSet");
-            // The probe updates the boxes through Invoke: run the queued calls for at most 10 s.
-            for (int i = 0; i < 200 && (minBox.Text == "" || maxBox.Text == ""); i++)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(50);
-            }
+            PumpUntil(() => minBox.Text != "" && maxBox.Text != "");
             Assert.True(long.Parse(minBox.Text) < min);
             Assert.True(long.Parse(maxBox.Text) > max);
 
@@ -142,11 +146,7 @@ namespace Tests
             second.Kill();
             second.WaitForExit();
             System.Threading.Tasks.Task probe = Field<System.Threading.Tasks.Task>("_searchWorkingSetLimits");
-            for (int i = 0; i < 200 && !probe.IsCompleted; i++)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(50);
-            }
+            PumpUntil(() => probe.IsCompleted);
             Assert.Equal(System.Threading.Tasks.TaskStatus.RanToCompletion, probe.Status);
         }
     }

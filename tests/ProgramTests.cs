@@ -44,9 +44,10 @@ namespace Tests
             return Process.Start(path, "60");
         }
 
-        static int Calls(string stderr)
+        /// <summary>How many times the part occurs in the stand-ins' standard error.</summary>
+        internal static int Count(string stderr, string part = "SetProcessWorkingSetSize(")
         {
-            return stderr.Split(new[] { "SetProcessWorkingSetSize(" }, StringSplitOptions.None).Length - 1;
+            return stderr.Split(new[] { part }, StringSplitOptions.None).Length - 1;
         }
 
         static void Main(params string[] args)
@@ -62,8 +63,8 @@ namespace Tests
             {
                 string stderr = NativeStderr(() => Main("-ra", "RANAM||" + byPid.Id));
                 byName.Kill(); byPid.Kill();
-                Assert.Equal(2, Calls(stderr));
-                Assert.Equal(2, stderr.Split(new[] { "min=-1, max=-1" }, StringSplitOptions.None).Length - 1);
+                Assert.Equal(2, Count(stderr));
+                Assert.Equal(2, Count(stderr, "min=-1, max=-1"));
             }
         }
 
@@ -72,8 +73,8 @@ namespace Tests
         {
             using (Process p = StartNamed("ws999999"))
             {
-                Assert.Equal(0, Calls(NativeStderr(() => Main("-ra", "999999"))));
-                Assert.Equal(0, Calls(NativeStderr(() => Main("ws999999"))));
+                Assert.Equal(0, Count(NativeStderr(() => Main("-ra", "999999"))));
+                Assert.Equal(0, Count(NativeStderr(() => Main("ws999999"))));
                 p.Kill();
             }
         }
