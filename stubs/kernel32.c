@@ -6,9 +6,9 @@
 #include <stdio.h>
 #include <stdint.h>
 
-int SetProcessWorkingSetSize(intptr_t proc, int min, int max)
+int SetProcessWorkingSetSize(intptr_t proc, intptr_t min, intptr_t max)
 {
-    fprintf(stderr, "SetProcessWorkingSetSize(handle=0x%lx, min=%d, max=%d)\n", (long)proc, min, max);
+    fprintf(stderr, "SetProcessWorkingSetSize(handle=0x%lx, min=%ld, max=%ld)\n", (long)proc, (long)min, (long)max);
     fflush(stderr);
     return 1;
 }

@@ -94,15 +94,23 @@ namespace Tests
         }
 
         [Fact]
-        public void CellClick_ClearsTheBoxesWithNoneOrSeveralRowsSelected()
+        public void CellClick_ClearsTheBoxesWithNoneOrSeveralRowsSelectedOrNoAccess()
         {
-            foreach (Process[] selected in new[] { new Process[0], new[] { first, second } })
+            Process denied = ProgramTests.StartNamed("wsdenied", true);
+            try
             {
-                SearchAndSelect("wsform", selected);
-                Field<TextBox>("TB_MinWorkingSet").Text = Field<TextBox>("TB_MaxWorkingSet").Text = "1";
-                Call("dGV_Processes_CellClick", null, new DataGridViewCellEventArgs(0, 0));
-                Assert.Equal("", Field<TextBox>("TB_MinWorkingSet").Text);
-                Assert.Equal("", Field<TextBox>("TB_MaxWorkingSet").Text);
+                foreach (Process[] selected in new[] { new Process[0], new[] { first, second }, new[] { denied } })
+                {
+                    SearchAndSelect("ws", selected);
+                    Field<TextBox>("TB_MinWorkingSet").Text = Field<TextBox>("TB_MaxWorkingSet").Text = "1";
+                    Call("dGV_Processes_CellClick", null, new DataGridViewCellEventArgs(0, 0));
+                    Assert.Equal("", Field<TextBox>("TB_MinWorkingSet").Text);
+                    Assert.Equal("", Field<TextBox>("TB_MaxWorkingSet").Text);
+                }
+            }
+            finally
+            {
+                denied.Kill();
             }
         }
 
@@ -140,7 +148,8 @@ namespace Tests
             TextBox minBox = Field<TextBox>("TB_MinPossibleWorkingSet"), maxBox = Field<TextBox>("TB_ProcMaxPossibleWorkingSet");
             PumpUntil(() => minBox.Text != "" && maxBox.Text != "");
             Assert.True(long.Parse(minBox.Text) < min);
-            Assert.True(long.Parse(maxBox.Text) > max);
+            Assert.True(long.Parse(maxBox.Text) > max + 1000); // not 100 bytes a round
+            Call("BTN_CheckMaxWorkingSet_Click", null, EventArgs.Empty); // stops the running probe
 
             // Once the process is gone both setters throw, the steps run down to 1 and the probe ends.
             second.Kill();

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using Jalvefen.Windows.WorkingSetProcessManager;
@@ -36,12 +37,22 @@ namespace Tests
             return text;
         }
 
-        /// <summary>Starts a copy of sleep under a name no other process has.</summary>
-        internal static Process StartNamed(string name)
+        /// <summary>
+        /// Starts a copy of sleep under a name no other process has; one started through a shell
+        /// is not Mono's own, so Mono denies its working-set limits.
+        /// </summary>
+        internal static Process StartNamed(string name, bool viaShell = false)
         {
             string path = Path.Combine(Path.GetTempPath(), name);
             if (!File.Exists(path)) File.Copy("/bin/sleep", path); // a copy still running cannot be overwritten
-            return Process.Start(path, "60");
+            if (!viaShell) return Process.Start(path, "60");
+            Process.Start("/bin/sh", "-c \"" + path + " 60 &\"").WaitForExit();
+            for (int i = 0; ; i++)
+            {
+                Process p = Process.GetProcesses().FirstOrDefault(q => q.ProcessName == name);
+                if (p != null || i == 100) return p;
+                System.Threading.Thread.Sleep(50);
+            }
         }
 
         /// <summary>How many times the part occurs in the stand-ins' standard error.</summary>

@@ -23,11 +23,11 @@ namespace Jalvefen.Windows.WorkingSetProcessManager
         #region signatures
 
         /// <summary>
-        /// Win32 call used by _setWorkingSet; the sizes are declared as int, so every value sent
-        /// through it stays within the Int32 range.
+        /// Win32 call used by _setWorkingSet; the sizes are pointer-sized, so -1 stays -1 on a
+        /// 64-bit run.
         /// </summary>
         [DllImport("kernel32.dll")]
-        public static extern bool SetProcessWorkingSetSize(IntPtr proc, int min, int max);
+        public static extern bool SetProcessWorkingSetSize(IntPtr proc, IntPtr min, IntPtr max);
         #endregion
 
         /// <summary>
@@ -35,6 +35,10 @@ namespace Jalvefen.Windows.WorkingSetProcessManager
         /// click can check whether the previous probe is still running.
         /// </summary>
         private Task _searchWorkingSetLimits;
+        /// <summary>
+        /// Stops the probe in _searchWorkingSetLimits when a later click starts another.
+        /// </summary>
+        private CancellationTokenSource _stopSearchWorkingSetLimits;
         /// <summary>
         /// Used by the -sfw path; it overrides the minimized, taskbar-hidden state that
         /// InitializeComponent sets, so the window appears normally.
@@ -127,8 +131,15 @@ namespace Jalvefen.Windows.WorkingSetProcessManager
             }
             else
             {
-                TB_MinWorkingSet.Text = procs[0].SourceProcess.MinWorkingSet.ToInt64().ToString();
-                TB_MaxWorkingSet.Text = procs[0].SourceProcess.MaxWorkingSet.ToInt64().ToString();
+                try
+                {
+                    TB_MinWorkingSet.Text = procs[0].SourceProcess.MinWorkingSet.ToInt64().ToString();
+                    TB_MaxWorkingSet.Text = procs[0].SourceProcess.MaxWorkingSet.ToInt64().ToString();
+                }
+                catch //Processo senza diritti di accesso: i limiti non si possono leggere
+                {
+                    TB_MinWorkingSet.Text = TB_MaxWorkingSet.Text = "";
+                }
             }
             
         }
@@ -149,21 +160,32 @@ namespace Jalvefen.Windows.WorkingSetProcessManager
 
             ProcView pv = pvs[0];
 
-            long testValMin = pv.SourceProcess.MinWorkingSet.ToInt64();
-            long testValMax = pv.SourceProcess.MaxWorkingSet.ToInt64();
+            long testValMin;
+            long testValMax;
+            try
+            {
+                testValMin = pv.SourceProcess.MinWorkingSet.ToInt64();
+                testValMax = pv.SourceProcess.MaxWorkingSet.ToInt64();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Impossibile leggere i limiti del processo:\r\n" + ex.Message);
+                return;
+            }
 
             bool minFound = false;
             bool maxFound = false;
 
-            // Steps are in bytes and shrink by a power of ten on each rejection: 100, then 10,
-            // then 1; a rejection while the step is already 1 marks that side as found.
-            int minInterval = 100;
-            int maxInterval = 100;
+            // Steps are in bytes and shrink by a power of ten on each rejection: 1000000000, then
+            // 100000000, down to 1; a rejection while the step is already 1 marks that side as found.
+            long minInterval = 1000000000;
+            long maxInterval = 1000000000;
 
             if (_searchWorkingSetLimits != null && _searchWorkingSetLimits.Status == TaskStatus.Running)
             {
-                _searchWorkingSetLimits.Dispose();
+                _stopSearchWorkingSetLimits.Cancel();
             }
+            CancellationToken stop = (_stopSearchWorkingSetLimits = new CancellationTokenSource()).Token;
 
             _searchWorkingSetLimits = new Task(() => 
                 {
@@ -176,9 +198,9 @@ namespace Jalvefen.Windows.WorkingSetProcessManager
                     {
                         try
                         {
-                            // Example: from a minimum of 204800, the tries go 204700, 204600 and
-                            // so on; after a throw the step becomes 10, and the next try subtracts
-                            // 10 from the value that was just rejected.
+                            // Example: from a minimum of 204800, the tries with a step of 100000 go
+                            // 104800, then 4800; after a throw the step becomes 10000, and the next
+                            // try subtracts it from 104800, the last value accepted.
                             if (!minFound)
                             {
                                 testValMin -= minInterval;
@@ -188,6 +210,7 @@ namespace Jalvefen.Windows.WorkingSetProcessManager
                         }
                         catch //Se l'esecuzione del metodo ha generato eccezione, abbiamo superato il valore che la
                         { //shell permette di impostare. Scala il valore dell'intervallo di una potenza di 10
+                            testValMin += minInterval;
                             if (minInterval == 1)
                             {
                                 minFound = true;
@@ -200,8 +223,8 @@ namespace Jalvefen.Windows.WorkingSetProcessManager
 
                         try
                         {
-                            // Mirrors the minimum side, moving upward: from 1413120 the tries go
-                            // 1413220, 1413320 and so on, with the same step reduction.
+                            // Mirrors the minimum side, moving upward from the maximum, with the same
+                            // step reduction.
                             if (!maxFound)
                             {
                                 testValMax += maxInterval;
@@ -211,6 +234,7 @@ namespace Jalvefen.Windows.WorkingSetProcessManager
                         }
                         catch//Se l'esecuzione del metodo ha generato eccezione, abbiamo superato il valore che la
                         {//shell permette di impostare. Scala il valore dell'intervallo di una potenza di 10
+                            testValMax -= maxInterval;
                             if (maxInterval == 1)
                             {
                                 maxFound = true;
@@ -221,10 +245,11 @@ namespace Jalvefen.Windows.WorkingSetProcessManager
                             }
                         }
                         // Each round pauses 50 ms, and the loop continues until both sides are
-                        // found; a side that is already found is skipped in later rounds.
+                        // found or a later click stops it; a side that is already found is skipped
+                        // in later rounds.
                         Thread.Sleep(50);
 
-                    } while (!maxFound || !minFound);
+                    } while ((!maxFound || !minFound) && !stop.IsCancellationRequested);
                 });
             _searchWorkingSetLimits.Start();
 
@@ -281,7 +306,7 @@ namespace Jalvefen.Windows.WorkingSetProcessManager
         
         /// <summary>
         /// Null entries are skipped, so the single-process overload and the name search both go
-        /// through this loop.
+        /// through this loop; a process whose handle cannot be read is skipped too.
         /// </summary>
         private void _setWorkingSet(List<Process> processes, Int32 minWorkingSet, Int32 maxWorkingSet)
         {
@@ -289,7 +314,13 @@ namespace Jalvefen.Windows.WorkingSetProcessManager
             {
                 if (p != null)
                 {
-                    SetProcessWorkingSetSize(p.Handle, minWorkingSet, maxWorkingSet);
+                    try
+                    {
+                        SetProcessWorkingSetSize(p.Handle, new IntPtr(minWorkingSet), new IntPtr(maxWorkingSet));
+                    }
+                    catch //Processo senza diritti di accesso: si passa al successivo
+                    {
+                    }
                 }
             }
         }
