@@ -46,12 +46,12 @@ namespace Tests
             string path = Path.Combine(Path.GetTempPath(), name);
             if (!File.Exists(path)) File.Copy("/bin/sleep", path); // a copy still running cannot be overwritten
             if (!viaShell) return Process.Start(path, "60");
-            Process.Start("/bin/sh", "-c \"" + path + " 60 &\"").WaitForExit();
-            for (int i = 0; ; i++)
+            var sh = new ProcessStartInfo("/bin/sh", "-c \"" + path + " 60 >/dev/null & echo $!\"") { UseShellExecute = false, RedirectStandardOutput = true };
+            using (Process shell = Process.Start(sh))
             {
-                Process p = Process.GetProcesses().FirstOrDefault(q => q.ProcessName == name);
-                if (p != null || i == 100) return p;
-                System.Threading.Thread.Sleep(50);
+                int pid = int.Parse(shell.StandardOutput.ReadLine());
+                shell.WaitForExit(); // the search must not meet the shell while it exits
+                return Process.GetProcessById(pid);
             }
         }
 
