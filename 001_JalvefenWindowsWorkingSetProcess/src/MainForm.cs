@@ -3,7 +3,7 @@
  * selected one, applies new limits to the selected rows, and probes in the background how far one
  * process's limits can be moved. A second constructor takes process IDs or name fragments and
  * trims each match without building any controls. The grid's DataSource is a List<ProcView>, and
- * every action that needs the selection reads it back through _getsSelectedProcesses, which maps
+ * every action that needs the selection reads it back through _getSelectedProcesses, which maps
  * the selected rows to that list by PID. Limits are written either through
  * SetProcessWorkingSetSize or through the Process.MinWorkingSet and MaxWorkingSet setters.
  */
@@ -108,7 +108,7 @@ namespace Jalvefen.Windows.WorkingSetProcessManager
                 return;
             }
 
-            List<ProcView> pvs = _getsSelectedProcesses();
+            List<ProcView> pvs = _getSelectedProcesses();
 
 
             if (pvs.Count > 0)
@@ -123,7 +123,7 @@ namespace Jalvefen.Windows.WorkingSetProcessManager
         /// </summary>
         private void dGV_Processes_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            List<ProcView> procs = _getsSelectedProcesses();
+            List<ProcView> procs = _getSelectedProcesses();
             if (procs.Count != 1)
             {
                 TB_MinWorkingSet.Text = TB_MaxWorkingSet.Text = "";
@@ -151,7 +151,7 @@ namespace Jalvefen.Windows.WorkingSetProcessManager
         /// </summary>
         private void BTN_CheckMaxWorkingSet_Click(object sender, EventArgs e)
         {
-            List<ProcView> pvs = _getsSelectedProcesses();
+            List<ProcView> pvs = _getSelectedProcesses();
             if (pvs == null || pvs.Count != 1)
             {
                 MessageBox.Show("Seleziona un singolo processo da analizzare");
@@ -191,8 +191,8 @@ namespace Jalvefen.Windows.WorkingSetProcessManager
                 {
                     // Invoke runs these synchronously right after a setter succeeds, so each box
                     // shows the last value the process accepted.
-                    Action v1 = () => TB_MinPossibleWorkingSet.Text = testValMin.ToString();
-                    Action v2 = () => TB_ProcMaxPossibleWorkingSet.Text = testValMax.ToString();
+                    Action showMin = () => TB_MinPossibleWorkingSet.Text = testValMin.ToString();
+                    Action showMax = () => TB_ProcMaxPossibleWorkingSet.Text = testValMax.ToString();
                     
                     do
                     {
@@ -205,7 +205,7 @@ namespace Jalvefen.Windows.WorkingSetProcessManager
                             {
                                 testValMin -= minInterval;
                                 pv.SourceProcess.MinWorkingSet = new IntPtr(testValMin);
-                                Invoke(v1);
+                                Invoke(showMin);
                             }
                         }
                         catch //Se l'esecuzione del metodo ha generato eccezione, abbiamo superato il valore che la
@@ -229,7 +229,7 @@ namespace Jalvefen.Windows.WorkingSetProcessManager
                             {
                                 testValMax += maxInterval;
                                 pv.SourceProcess.MaxWorkingSet = new IntPtr(testValMax);
-                                Invoke(v2);
+                                Invoke(showMax);
                             }
                         }
                         catch//Se l'esecuzione del metodo ha generato eccezione, abbiamo superato il valore che la
@@ -326,19 +326,18 @@ namespace Jalvefen.Windows.WorkingSetProcessManager
         }
 
         /// <summary>
-        /// Cell index 2 is the PID column, the third column added in the designer; its text is
-        /// compared with each ProcView's PID in the current DataSource, and rows with no match are
-        /// left out.
+        /// The PID column's text in each selected row is compared with each ProcView's PID in the
+        /// current DataSource, and rows with no match are left out.
         /// </summary>
-        private List<ProcView> _getsSelectedProcesses()
+        private List<ProcView> _getSelectedProcesses()
         {
             List<ProcView> dataView = (List<ProcView>)dGV_Processes.DataSource;
             List<ProcView> retProcs = new List<ProcView>();
-            String ss = "";
+            String selectedPid = "";
             foreach (DataGridViewRow sRow in dGV_Processes.SelectedRows)
             {
-                ss = sRow.Cells[2].Value.ToString();
-                ProcView procView = dataView.Find(p => p.PID.ToString() == ss);
+                selectedPid = sRow.Cells[dGV_Col_ProcID.Index].Value.ToString();
+                ProcView procView = dataView.Find(p => p.PID.ToString() == selectedPid);
                 if (procView != null)
                 {
                     retProcs.Add(procView);
@@ -355,11 +354,11 @@ namespace Jalvefen.Windows.WorkingSetProcessManager
         {
             List<ProcView> retList = new List<ProcView>();
 
-            List<Process> rpl = getProcessesByName(procToSearch);
+            List<Process> matchingProcs = getProcessesByName(procToSearch);
 
             try
             {
-                retList = rpl.Select(proc => new ProcView(proc)).ToList();
+                retList = matchingProcs.Select(proc => new ProcView(proc)).ToList();
             }
             catch(Exception ex)
             {

@@ -21,15 +21,15 @@ namespace Jalvefen.Windows.WorkingSetProcessManager
             Application.SetCompatibleTextRenderingDefault(false); 
             if (arguments.HasCmd(CommandLine.ra))
             {
-                String[] p = new String[] { "start4" };
+                String[] procToReset = new String[] { "start4" };
                 if (arguments[CommandLine.ra]!=null && arguments[CommandLine.ra].ToString()!=String.Empty)
                 {
                     // A value such as "a|b;c" becomes a, b and c; RemoveEmptyEntries drops the
                     // empty pieces, so no empty name reaches the substring search, which would
                     // match every process.
-                    p = ((String)arguments[CommandLine.ra]).Split(new char[] { '|', ',', ';', '¦' }, StringSplitOptions.RemoveEmptyEntries);
+                    procToReset = ((String)arguments[CommandLine.ra]).Split(new char[] { '|', ',', ';', '¦' }, StringSplitOptions.RemoveEmptyEntries);
                 }
-                new MainForm(p);
+                new MainForm(procToReset);
                 return;
             }
             else if(arguments.HasCmd(CommandLine.sfw))
