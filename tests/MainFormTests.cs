@@ -21,7 +21,8 @@ namespace Tests
 
         public void Dispose()
         {
-            foreach (Process p in new[] { first, second }.Where(p => !p.HasExited)) p.Kill();
+            // Each copy is waited for, so no later search meets it while it exits.
+            foreach (Process p in new[] { first, second }.Where(p => !p.HasExited)) { p.Kill(); p.WaitForExit(); }
             form.Dispose();
         }
 
@@ -111,6 +112,7 @@ namespace Tests
             finally
             {
                 denied.Kill();
+                denied.WaitForExit();
             }
         }
 

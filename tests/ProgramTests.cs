@@ -73,6 +73,7 @@ namespace Tests
             {
                 string stderr = NativeStderr(() => Main("-ra", "RANAM||" + byPid.Id));
                 byName.Kill(); byPid.Kill();
+                byName.WaitForExit(); byPid.WaitForExit();
                 Assert.Equal(2, Count(stderr));
                 Assert.Equal(2, Count(stderr, "min=-1, max=-1"));
             }
@@ -86,6 +87,7 @@ namespace Tests
                 Assert.Equal(0, Count(NativeStderr(() => Main("-ra", "999999"))));
                 Assert.Equal(0, Count(NativeStderr(() => Main("ws999999"))));
                 p.Kill();
+                p.WaitForExit();
             }
         }
 
