@@ -24,26 +24,24 @@ namespace WindowMessagingHandler
     {
     }
 
-    /// <summary>Sends a message to processes whose window handles all topmost</summary>
+    /// <summary>Posts the Start message to every top-level window</summary>
     public void SendMessageToC_Start()
     {
       IntPtr hWnd = (IntPtr)HWND_BROADCAST;
-      IntPtr msg = CSHARP_TO_C_MessageId_Start;
       if (IntPtr.Zero != hWnd)
       {
-        Win32.PostMessage(hWnd, msg, 0, 0);
+        Win32.PostMessage(hWnd, CSHARP_TO_C_MessageId_Start, 0, 0);
       }
     }
 
-    /// <summary>Sends a message to processes whose window handles all topmost</summary>
+    /// <summary>Posts the Stop message to every top-level window</summary>
     public void SendMessageToC_Stop()
     {
 
       IntPtr hWnd = (IntPtr)HWND_BROADCAST;
-      IntPtr msg = CSHARP_TO_C_MessageId_Stop;
       if (IntPtr.Zero != hWnd)
       {
-        Win32.PostMessage((IntPtr)HWND_BROADCAST, msg, 0, 0);
+        Win32.PostMessage(hWnd, CSHARP_TO_C_MessageId_Stop, 0, 0);
       }
     }
 
