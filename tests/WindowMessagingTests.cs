@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>Job 8 through clsWindowMessaging, with the user32 stand-in in stubs/.</summary>
+    /// <summary>Registering and broadcasting through clsWindowMessaging, with the user32 stand-in in stubs/.</summary>
     public class WindowMessagingTests
     {
         [Fact]
